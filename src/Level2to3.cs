@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class Level2to3 : MonoBehaviour {
+ 	public GameObject triggerLvl;
+
+    public virtual  void Update() {
+		
+    }
+
+	public virtual void OnMouseOver() {
+		var intake = true;
+        // Loads scene index 7 only when the Trigger1 component on triggerLvl has go set to true.
+        if (Input.GetMouseButtonDown(0) && ((Trigger1)(triggerLvl.GetComponent(typeof(Trigger1)))).go == intake) {
+			Application.LoadLevel(7);
+		}
+	}
+}

@@ -1,11 +1,3 @@
-#pragma warning disable 1591
-#pragma warning disable 0164
-#pragma warning disable 0219
-#pragma warning disable 0108
-
-using System;
-
-[Serializable]
 public class MoundRScript : UnityEngine.MonoBehaviour
 {
 	public int speed = 5;
@@ -27,9 +19,5 @@ public class MoundRScript : UnityEngine.MonoBehaviour
 	public virtual void ResetPosition()
 	{
         this.transform.position = new UnityEngine.Vector3(15.0f, 2.25f, 100.0f);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,11 +1,3 @@
-#pragma warning disable 1591
-#pragma warning disable 0164
-#pragma warning disable 0219
-#pragma warning disable 0108
-
-using System;
-
-[Serializable]
 public class MovementScript : UnityEngine.MonoBehaviour
 {
 	public int speed = 5;
@@ -29,9 +21,5 @@ public class MovementScript : UnityEngine.MonoBehaviour
         this.transform.position = new UnityEngine.Vector3(30.0f, 1.75f, 100.0f);
 		// Drops momentum gained before the jump; needs a Rigidbody on this object.
 		this.GetComponent<UnityEngine.Rigidbody>().velocity = UnityEngine.Vector3.zero;
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

@@ -1,11 +1,3 @@
-#pragma warning disable 1591
-#pragma warning disable 0164
-#pragma warning disable 0219
-#pragma warning disable 0108
-
-using System;
-
-[Serializable]
 public class ani : UnityEngine.MonoBehaviour
 {
 	public virtual void Start()
@@ -19,9 +11,5 @@ public class ani : UnityEngine.MonoBehaviour
 		{
 			this.GetComponent<UnityEngine.Animation>().Play();
 		}
-	}
-	
-	public virtual void Main()
-	{
 	}
 }

@@ -8,9 +8,8 @@ public class Level2to3 : MonoBehaviour {
     }
 
 	public virtual void OnMouseOver() {
-		var intake = true;
         // Loads scene index 7 only when the Trigger1 component on triggerLvl has go set to true.
-        if (Input.GetMouseButtonDown(0) && ((Trigger1)(triggerLvl.GetComponent(typeof(Trigger1)))).go == intake) {
+        if (Input.GetMouseButtonDown(0) && triggerLvl.GetComponent<Trigger1>().go) {
 			Application.LoadLevel(7);
 		}
 	}

@@ -12,10 +12,9 @@ public class Level35to3 : MonoBehaviour {
 	}
 
 	void OnMouseOver(){
-		bool isTrigg = true;
 		// detect left mouse button click
 		if (Input.GetMouseButtonDown(0)){
-			if (((Trigger1)triggerLvl.GetComponent(typeof(Trigger1))).go == isTrigg){
+			if (triggerLvl.GetComponent<Trigger1>().go){
 				Application.LoadLevel(10);
 			}
 		}

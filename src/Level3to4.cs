@@ -18,22 +18,21 @@ public class Level3to4 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The hint is cleared as soon as the player leaves the trigger.
-		if (((Trigger1)triggerLvl.GetComponent(typeof(Trigger1))).go == false) {
+		if (triggerLvl.GetComponent<Trigger1>().go == false) {
 			showTut1 = false;
 				}
 	}
 
 	void OnMouseOver(){
-		bool isTrigg = true;
 		// detect left mouse button click
 		if (Input.GetMouseButtonDown(0)){
 			// key must carry an Unlock component. isKeyOn stays true once set.
-			if (((Unlock)key.GetComponent(typeof(Unlock))).isKeyOn == isTrigg){
-				if (((Trigger1)triggerLvl.GetComponent(typeof(Trigger1))).go == isTrigg){
+			if (key.GetComponent<Unlock>().isKeyOn){
+				if (triggerLvl.GetComponent<Trigger1>().go){
 			Application.LoadLevel(8);
 				}
-			} else if (((Unlock)key.GetComponent(typeof(Unlock))).isKeyOn == !isTrigg){
-					if (((Trigger1)triggerLvl.GetComponent(typeof(Trigger1))).go == isTrigg){
+			} else if (!key.GetComponent<Unlock>().isKeyOn){
+					if (triggerLvl.GetComponent<Trigger1>().go){
 						showTut1 = true;
 					}
 				}

@@ -12,11 +12,10 @@ public class Level4toMenu : MonoBehaviour {
 	}
 
 	void OnMouseOver(){
-		bool isTrigg = true;
 		// detect left mouse button click
 		if (Input.GetMouseButtonDown(0)){
 			// triggerLvl must carry a Trigger1 component.
-			if (((Trigger1)triggerLvl.GetComponent(typeof(Trigger1))).go == isTrigg){
+			if (triggerLvl.GetComponent<Trigger1>().go){
 				Application.LoadLevel(7);
 			}
 		}

@@ -39,10 +39,9 @@ public class TorchScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool isClick = true;
 		// torchGround must carry TorchGround. Once its isClick is set, this block reruns every
 		// frame and keeps the torch lit and held.
-		if (((TorchGround)torchGround.GetComponent(typeof(TorchGround))).isClick == isClick){
+		if (torchGround.GetComponent<TorchGround>().isClick){
 			torchGround.GetComponent<Renderer>().enabled = false;
 			torchHand.GetComponent<Renderer>().enabled = true;
 			hand.GetComponent<Renderer>().enabled = true;

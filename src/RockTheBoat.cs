@@ -20,9 +20,9 @@ public class RockTheBoat : MonoBehaviour {
 	}
 
 		public void Rock(){
-		float transZ = transform.rotation.z - ((0.01f));
+		float rotZ = transform.rotation.z - 0.01f;
 		Quaternion q = transform.rotation;
-		q.z =transZ ;
+		q.z =rotZ ;
 
 		transform.rotation = q;
 		}

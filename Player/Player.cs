@@ -1,4 +1,4 @@
-// The start: the host's part that a Unity scene and player do. It builds the scene of one script of src/,
+// The host's part that a Unity scene and player do. It builds the scene of one script of src/,
 // runs the frame loop and hands on the clicks, keys and trigger events that it reads, one command a line.
 using System;
 using System.Collections.Generic;

@@ -5,8 +5,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each job of the game run through the Player with the command lines a user types.</summary>
-public class Jobs {
+/// <summary>The game's scripts run through the Player with the command lines a user types.</summary>
+public class GameTests {
 	Player player;
 	readonly StringWriter output = new StringWriter();
 

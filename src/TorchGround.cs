@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tints red on hover, and the shown code never resets the tint. isClick latches true on the first
+/// Tints red on hover and never resets the tint. isClick latches true on the first
 /// left click.
 /// </summary>
 public class TorchGround : MonoBehaviour {
